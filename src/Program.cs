@@ -1,0 +1,2 @@
+using (MorphOrb.Game1 game = new MorphOrb.Game1())
+	game.Run();
