@@ -1,0 +1,9 @@
+namespace MorphOrb
+{
+	public class Player
+	{
+		public GameObject CurrentShape;
+		public bool IsInsideCannon;
+		public int Coins;
+	}
+}
