@@ -37,7 +37,7 @@ namespace MorphOrb
         /// <param name="f1">Fixture involved within this very object.</param>
         /// <param name="f2">Fixture involved within the other object.</param>
         /// <returns>Return true if you want to process the collision.</returns>
-        public override bool BeforeCollision(FarseerPhysics.Dynamics.Fixture f1, Fixture f2)
+        public override bool BeforeCollision(Fixture f1, Fixture f2)
         {
             // Once picked up, the coin ignores further contacts, so it is counted only once.
             if (Disposing) return false;
