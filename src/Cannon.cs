@@ -36,7 +36,7 @@ namespace MorphOrb
             Size = new Vector2(0.6f, 0.6f);
 
             base.LoadTextureAndWorld(gameOn);
-            Size = new Vector2(1, 1);
+            Size = Vector2.One;
             // As sensors, the fixtures let objects pass in instead of bouncing off, and
             // OnCollision still reports the contact.
             for (int i = 0; i < body.FixtureList.Count; i++)

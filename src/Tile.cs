@@ -10,7 +10,7 @@ namespace MorphOrb
 		public string GfxLocation;
 		[XmlAttribute]
 		public float Angle, Layer;
-		public Vector2 Size = new Vector2(1, 1);
+		public Vector2 Size = Vector2.One;
 		public Color ObjectColor = Color.White;
 		protected Texture2D Texture;
 		Vector2 drawOffset;
